@@ -101,12 +101,12 @@ namespace MouseTrackerOverlay
                 // 8 hotkeySet
                 // 9 focusPosition.X
                 // 10 focusPosition.Y
-                string[] savedValues = File.ReadAllText(userSaveFile).Split(saveDelimiter);
+                string[] savedValues = File.ReadAllText(userSaveFile).Split(new[] { saveDelimiter }, StringSplitOptions.None);
                 // The file needs at least eleven fields. Fewer throws IndexOutOfRangeException,
                 // and a non-numeric number field makes Parse throw, which ends startup.
                 string dtFontName = savedValues[0];
                 int dtFontSize = Int32.Parse(savedValues[1]);
-                FontStyle dtFontStyle = Enum.Parse<FontStyle>(savedValues[2], true);
+                FontStyle dtFontStyle = (FontStyle)Enum.Parse(typeof(FontStyle), savedValues[2], true);
                 Color dtFontColor = SuperBuffColorTranslator(savedValues[3]);
                 Color dtBackgroundColor = SuperBuffColorTranslator(savedValues[4]);
                 // Only the exact text "True", as written by bool.ToString, turns text on. Anything
@@ -114,7 +114,7 @@ namespace MouseTrackerOverlay
                 bool showText = savedValues[5] == "True" ? true : false;
                 int lineWidth = Int32.Parse(savedValues[6]);
                 Color lineColor = SuperBuffColorTranslator(savedValues[7]);
-                HashSet<int> hotkeySet = savedValues[8].Split(hotkeyDelimiter).Select(int.Parse).ToHashSet();
+                HashSet<int> hotkeySet = savedValues[8].Split(new[] { hotkeyDelimiter }, StringSplitOptions.None).Select(int.Parse).ToHashSet();
                 Point focusPosition = new(Int32.Parse(savedValues[9]), Int32.Parse(savedValues[10]));
 
                 odLastSaved = new OverlayData(dtFontName,

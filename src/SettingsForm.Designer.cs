@@ -346,7 +346,6 @@ namespace MouseTrackerOverlay
             HotkeyCustomizerTextBox.Location = new Point(10, 3);
             HotkeyCustomizerTextBox.Margin = new Padding(10, 3, 10, 3);
             HotkeyCustomizerTextBox.Name = "HotkeyCustomizerTextBox";
-            HotkeyCustomizerTextBox.PlaceholderText = "Input New Hotkey";
             HotkeyCustomizerTextBox.ReadOnly = true;
             HotkeyCustomizerTextBox.Size = new Size(340, 34);
             HotkeyCustomizerTextBox.TabIndex = 14;
@@ -575,7 +574,7 @@ namespace MouseTrackerOverlay
             // SettingsForm
             // 
             AutoScaleDimensions = new SizeF(8F, 20F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.Black;
             BackgroundImage = (Image)resources.GetObject("$this.BackgroundImage");
             BackgroundImageLayout = ImageLayout.Stretch;

@@ -510,8 +510,8 @@ namespace MouseTrackerOverlay
             // and UIForegroundColorChange.
             this.HotkeyCustomizerTextBox.ForeColor = Program.odCurrent.tp.dtFontColor;
             this.HotkeyCustomizerTextBox.BorderStyle = BorderStyle.Fixed3D;
-            // Empty text lets the designer's "Input New Hotkey" placeholder show.
-            this.HotkeyCustomizerTextBox.Text = "";
+            // The prompt shows until the first key of the new hotkey goes down.
+            this.HotkeyCustomizerTextBox.Text = "Input New Hotkey";
         }
 
         /// <summary>
