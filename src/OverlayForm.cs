@@ -96,12 +96,18 @@ namespace MouseTrackerOverlay
         /// </summary>
         public string GetKeyName(int code) { return ((Keys)code).ToString(); }
 
+        /// <summary>
+        /// A pick is under way while the focus button is off. Under Mono a dialog turns off the
+        /// whole settings window, and its focus button with it, so that does not count.
+        /// </summary>
+        private static bool IsPickingFocus() { return Program.sf.Enabled && !Program.sf.IsFocusButtonEnabled(); }
+
         private static bool IsKeyHeld(int code) { return (GetAsyncKeyState(code) & 0x8000) != 0; }
 
         private void RedrawTimer_Tick(object? sender, EventArgs e)
         {
             // Tells the user what to do while the focus position is being picked
-            if (!Program.sf.IsFocusButtonEnabled())
+            if (IsPickingFocus())
                 Program.sf.TextOverrider("Click anywhere on the screen\nto set the Focus Position there");
 
             if (Program.sf.isInputtingHotkey)
@@ -168,7 +174,7 @@ namespace MouseTrackerOverlay
         {
             base.OnMouseClick(e);
 
-            if (e.Button != MouseButtons.Left || Program.sf.IsFocusButtonEnabled())
+            if (e.Button != MouseButtons.Left || !IsPickingFocus())
                 return;
 
             Program.odCurrent.lp.focusPosition = PointToScreen(e.Location);

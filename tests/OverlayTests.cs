@@ -94,10 +94,21 @@ namespace MouseTrackerOverlay.Tests
         [Fact]
         public void EnteredKeysBecomeTheHotkey()
         {
-            EnterHotkey("a", "b");
+            TextBox box = Ui.Find<TextBox>("HotkeyCustomizerTextBox");
+            Ui.ClickOn(box);
+            Ui.WaitFor(() => box.Text == "Input New Hotkey");
+            Ui.Xdotool("keydown a");
+            Ui.WaitFor(() => box.Text == "A");
+            // A second click during entry is ignored
+            Ui.ClickOn(box, "click 1 sleep 0.2");
+            Assert.Equal("A", Ui.Get(() => box.Text));
+            Ui.Xdotool("keydown b");
+            Ui.WaitFor(() => box.Text == "A + B");
+            Ui.Xdotool("keyup a keyup b mousemove 100 600");
+            Ui.WaitFor(() => !Program.sf.isInputtingHotkey);
 
             Assert.Equal(new HashSet<int> { 65, 66 }, Program.odCurrent.hkp.hotkeySet);
-            Assert.Equal("A + B", Ui.Get(() => Ui.Find<TextBox>("HotkeyCustomizerTextBox").Text));
+            Assert.Equal("A + B", Ui.Get(() => box.Text));
             Assert.True(Ui.Get(() => Ui.Find<Button>("SaveButton").Enabled));
 
             // The new hotkey toggles the tracker instead of the old one
@@ -107,6 +118,10 @@ namespace MouseTrackerOverlay.Tests
             WaitForLine(false);
             Ui.Xdotool("keydown a keydown b sleep 0.2 keyup a keyup b");
             WaitForLine(true);
+
+            // A hotkey reset shows the restored key, not the entered text
+            Ui.Do(() => Ui.Find<Button>("ResetHotkeyButton").PerformClick());
+            Assert.Equal("LControlKey", Ui.Get(() => box.Text));
         }
 
         [Fact]

@@ -20,6 +20,7 @@ namespace MouseTrackerOverlay.Tests
         private static readonly AutoResetEvent startRequested = new(false);
         private static readonly ManualResetEventSlim programReady = new(false);
         private static volatile bool mainEnded;
+        private static volatile bool mainShown;
         private static Exception? mainError;
 
         public Ui()
@@ -47,6 +48,8 @@ namespace MouseTrackerOverlay.Tests
                     Program.of = new OverlayForm();
                     Program.sf = new SettingsForm();
                 }
+                // Shown follows OnLoad, which brings the controls up to date
+                Program.sf.Shown += (sender, e) => mainShown = true;
                 try { main.Invoke(null, null); mainError = null; }
                 catch (TargetInvocationException e) { mainError = e.InnerException; }
                 mainEnded = true;
@@ -59,9 +62,9 @@ namespace MouseTrackerOverlay.Tests
         /// </summary>
         public static Exception? Start()
         {
-            mainEnded = false;
+            mainEnded = mainShown = false;
             startRequested.Set();
-            WaitFor(() => mainEnded || Program.sf.IsHandleCreated && Program.sf.Visible, false);
+            WaitFor(() => mainEnded || mainShown, false);
             return mainEnded ? mainError : null;
         }
 
@@ -135,10 +138,14 @@ namespace MouseTrackerOverlay.Tests
             xdotool.WaitForExit();
         }
 
-        public static void ClickOn(Control control)
+        /// <summary>
+        /// Moves the pointer onto the middle of the control, then clicks there unless told
+        /// otherwise.
+        /// </summary>
+        public static void ClickOn(Control control, string then = "click 1")
         {
             Rectangle r = Get(() => control.RectangleToScreen(control.ClientRectangle));
-            Xdotool($"mousemove {r.X + r.Width / 2} {r.Y + r.Height / 2} click 1");
+            Xdotool($"mousemove {r.X + r.Width / 2} {r.Y + r.Height / 2} {then}");
         }
 
         /// <summary>
