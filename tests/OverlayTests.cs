@@ -19,7 +19,7 @@ namespace MouseTrackerOverlay.Tests
         private static bool LineShows()
         {
             // The middle of the line from (100, 100) to the pointer at (100, 600)
-            Ui.Get(() => { Program.of.Refresh(); return true; });
+            Ui.Do(() => Program.of.Refresh());
             using Bitmap pixel = Ui.Capture(new Rectangle(100, 350, 1, 1));
             return pixel.GetPixel(0, 0).ToArgb() == Color.Red.ToArgb();
         }
@@ -63,7 +63,11 @@ namespace MouseTrackerOverlay.Tests
 
             // The pointer is 500 pixels from the focus position
             using Font font = new Font("Arial", 24);
-            Size size = Size.Ceiling(Ui.Get(() => Program.of.CreateGraphics().MeasureString("500", font)));
+            Size size = Size.Ceiling(Ui.Get(() =>
+            {
+                using Graphics overlay = Program.of.CreateGraphics();
+                return overlay.MeasureString("500", font);
+            }));
             using Bitmap expected = new Bitmap(size.Width, size.Height);
             using (Graphics g = Graphics.FromImage(expected))
             {
@@ -76,7 +80,7 @@ namespace MouseTrackerOverlay.Tests
                     Assert.Equal(expected.GetPixel(x, y).ToArgb(), shown.GetPixel(x, y).ToArgb());
 
             Ui.Do(() => Ui.Find<CheckBox>("ShowTextCheckBox").Checked = false);
-            Ui.Get(() => { Program.of.Refresh(); return true; });
+            Ui.Do(() => Program.of.Refresh());
             using Bitmap hidden = Ui.Capture(new Rectangle(120, 620, 1, 1));
             Assert.NotEqual(Color.Blue.ToArgb(), hidden.GetPixel(0, 0).ToArgb());
         }
