@@ -1,25 +1,59 @@
 /*
  * Stand-in for Windows' user32.dll, so the program runs under Mono on Linux. Build it as
  * stubs/libuser32.so (see README.md); Mono finds it through LD_LIBRARY_PATH.
- * ReleaseCapture and SendMessage stand in for the window manager's title-bar drag: they report
- * success and the window is not moved. GetAsyncKeyState reads the X server's key state.
+ * ReleaseCapture reports success. SendMessage runs the title-bar drag of WM_NCLBUTTONDOWN with
+ * HTCAPTION: the window follows the pointer until the left button is up. GetAsyncKeyState reads
+ * the X server's key state.
  */
 #include <stdint.h>
+#include <unistd.h>
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
 
+static Display *display;
+
+static int open_display(void)
+{
+    return display || (display = XOpenDisplay(NULL));
+}
+
 int ReleaseCapture(void) { return 1; }
 
-intptr_t SendMessage(intptr_t hWnd, int msg, int wParam, int lParam) { return 0; }
-
-static Display *display;
+/* Only a caption press (WM_NCLBUTTONDOWN, HTCAPTION) does anything: it moves the top-level X
+ * window that holds hWnd by the pointer's offset from the press, and returns when Button1 is up. */
+intptr_t SendMessage(intptr_t hWnd, int msg, int wParam, int lParam)
+{
+    Window window = (Window)hWnd, root, parent, child, *children;
+    unsigned int count, mask;
+    int startX, startY, x, y, windowX, windowY;
+    XWindowAttributes attributes;
+    if (msg != 0xA1 || wParam != 2 || !open_display())
+        return 0;
+    root = DefaultRootWindow(display);
+    while (XQueryTree(display, window, &root, &parent, &children, &count)) {
+        if (children)
+            XFree(children);
+        if (parent == root)
+            break;
+        window = parent;
+    }
+    if (!XGetWindowAttributes(display, window, &attributes)
+        || !XQueryPointer(display, root, &root, &child, &startX, &startY, &windowX, &windowY, &mask))
+        return 0;
+    for (x = startX, y = startY; mask & Button1Mask; usleep(10000)) {
+        XMoveWindow(display, window, attributes.x + x - startX, attributes.y + y - startY);
+        XFlush(display);
+        XQueryPointer(display, root, &root, &child, &x, &y, &windowX, &windowY, &mask);
+    }
+    return 0;
+}
 
 /* True while the key with this keysym is down on the program's display. */
 static int keysym_held(KeySym keysym)
 {
     char keys[32];
     KeyCode code;
-    if (!display && !(display = XOpenDisplay(NULL)))
+    if (!open_display())
         return 0;
     code = XKeysymToKeycode(display, keysym);
     if (!code)
