@@ -63,17 +63,16 @@ namespace MouseTrackerOverlay.Tests
 
             // The pointer is 500 pixels from the focus position
             using Font font = new Font("Arial", 24);
-            Size size = Size.Ceiling(Ui.Get(() =>
+            // Drawn away from the line on the overlay, so the screen renders both texts alike
+            using Bitmap expected = Ui.Get(() =>
             {
                 using Graphics overlay = Program.of.CreateGraphics();
-                return overlay.MeasureString("500", font);
-            }));
-            using Bitmap expected = new Bitmap(size.Width, size.Height);
-            using (Graphics g = Graphics.FromImage(expected))
-            {
-                g.Clear(Color.Blue);
-                g.DrawString("500", font, Brushes.Lime, 0, 0);
-            }
+                Rectangle area = new Rectangle(new Point(700, 100), Size.Ceiling(overlay.MeasureString("500", font)));
+                overlay.FillRectangle(Brushes.Blue, area);
+                overlay.DrawString("500", font, Brushes.Lime, area.Location);
+                return Ui.Capture(area);
+            });
+            Size size = expected.Size;
             using Bitmap shown = Ui.Capture(new Rectangle(new Point(120, 620), size));
             for (int x = 0; x < size.Width - 1; x++)
                 for (int y = 0; y < size.Height - 1; y++)
