@@ -191,7 +191,7 @@ namespace MouseTrackerOverlay
         private static void BringExistingInstanceToForeground()
         {
             // Find the window of the existing instance and bring it to the foreground
-            string windowTitle = sf.Name;
+            string windowTitle = sf.Text;
             IntPtr existingInstance = FindWindow(null, windowTitle);
 
             if (existingInstance != IntPtr.Zero)
