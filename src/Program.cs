@@ -107,13 +107,13 @@ namespace MouseTrackerOverlay
                 string dtFontName = savedValues[0];
                 int dtFontSize = Int32.Parse(savedValues[1]);
                 FontStyle dtFontStyle = (FontStyle)Enum.Parse(typeof(FontStyle), savedValues[2], true);
-                Color dtFontColor = SuperBuffColorTranslator(savedValues[3]);
-                Color dtBackgroundColor = SuperBuffColorTranslator(savedValues[4]);
+                Color dtFontColor = DeserializeColorFromArgb(savedValues[3]);
+                Color dtBackgroundColor = DeserializeColorFromArgb(savedValues[4]);
                 // Only the exact text "True", as written by bool.ToString, turns text on. Anything
                 // else, including "true", means off.
                 bool showText = savedValues[5] == "True" ? true : false;
                 int lineWidth = Int32.Parse(savedValues[6]);
-                Color lineColor = SuperBuffColorTranslator(savedValues[7]);
+                Color lineColor = DeserializeColorFromArgb(savedValues[7]);
                 HashSet<int> hotkeySet = savedValues[8].Split(new[] { hotkeyDelimiter }, StringSplitOptions.None).Select(int.Parse).ToHashSet();
                 Point focusPosition = new(Int32.Parse(savedValues[9]), Int32.Parse(savedValues[10]));
 
@@ -130,12 +130,12 @@ namespace MouseTrackerOverlay
 
                 // Both branches overwrite every group of odCurrent, so its placeholder values
                 // never reach the forms. Only this branch copies the focus position.
-                OverwriteOverlapData(odCurrent, odLastSaved, 0, true);
+                OverwriteOverlayData(odCurrent, odLastSaved, 0, true);
             }
             else
             {
                 // With defaults the focus position is not copied, so it keeps odCurrent's (0,0).
-                OverwriteOverlapData(odCurrent, odDefault, 0, false);
+                OverwriteOverlayData(odCurrent, odDefault, 0, false);
             }
 
             // Set colors based on osDefaults which is now osCurrent
@@ -167,7 +167,7 @@ namespace MouseTrackerOverlay
         /// pattern yields opaque black (255, 0, 0, 0), and a component above 255 makes FromArgb
         /// throw.
         /// </summary>
-        public static Color SuperBuffColorTranslator(string colorString)
+        public static Color DeserializeColorFromArgb(string colorString)
         {
             int alpha = 255;
             int red = 0;
@@ -204,7 +204,7 @@ namespace MouseTrackerOverlay
         /// Mode 0 copies all groups, 1 copies text, 2 copies line and 3 copies hotkeys. Other
         /// values copy nothing. The flag only matters for modes 0 and 2.
         /// </summary>
-        public static void OverwriteOverlapData(OverlayData overwriteThis, OverlayData usingThis, int all0_text1_line2_hotkey3, bool includeFocusPosition_Only2)
+        public static void OverwriteOverlayData(OverlayData overwriteThis, OverlayData usingThis, int all0_text1_line2_hotkey3, bool includeFocusPosition_Only2)
         {
             if (all0_text1_line2_hotkey3 == 0 || all0_text1_line2_hotkey3 == 1)
             {

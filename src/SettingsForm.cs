@@ -253,7 +253,7 @@ namespace MouseTrackerOverlay
                 Program.odLastSaved = null;
 
             // Overwrites the current over with the defaults
-            Program.OverwriteOverlapData(Program.odCurrent, Program.odDefault, 0, true);
+            Program.OverwriteOverlayData(Program.odCurrent, Program.odDefault, 0, true);
 
             // Updates the Color UI
             UIForegroundColorChange();
@@ -275,9 +275,9 @@ namespace MouseTrackerOverlay
             // Restores the last save when there is one and the defaults otherwise, matching the
             // baseline GeneralizedEnabler uses.
             if (Program.odLastSaved != null)            // User has data that was saved
-                Program.OverwriteOverlapData(Program.odCurrent, Program.odLastSaved, 1, false);
+                Program.OverwriteOverlayData(Program.odCurrent, Program.odLastSaved, 1, false);
             else                                        // User has no saved data
-                Program.OverwriteOverlapData(Program.odCurrent, Program.odDefault, 1, false);
+                Program.OverwriteOverlayData(Program.odCurrent, Program.odDefault, 1, false);
 
             // Updates the Color UI
             UIForegroundColorChange();
@@ -303,9 +303,9 @@ namespace MouseTrackerOverlay
         private void ResetLineButton_Click(object? sender, EventArgs e)
         {
             if (Program.odLastSaved != null)            // User has data that was saved
-                Program.OverwriteOverlapData(Program.odCurrent, Program.odLastSaved, 2, true);
+                Program.OverwriteOverlayData(Program.odCurrent, Program.odLastSaved, 2, true);
             else                                        // User has no saved data
-                Program.OverwriteOverlapData(Program.odCurrent, Program.odDefault, 2, true);
+                Program.OverwriteOverlayData(Program.odCurrent, Program.odDefault, 2, true);
 
             // Some various items
             UpdateRelevantValues();
@@ -323,9 +323,9 @@ namespace MouseTrackerOverlay
         private void ResetHotkeyButton_Click(object? sender, EventArgs e)
         {
             if (Program.odLastSaved != null)            // User has data that was saved
-                Program.OverwriteOverlapData(Program.odCurrent, Program.odLastSaved, 3, false);
+                Program.OverwriteOverlayData(Program.odCurrent, Program.odLastSaved, 3, false);
             else                                        // User has no saved data
-                Program.OverwriteOverlapData(Program.odCurrent, Program.odDefault, 3, false);
+                Program.OverwriteOverlayData(Program.odCurrent, Program.odDefault, 3, false);
 
 
             // Some various items

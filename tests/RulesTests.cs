@@ -46,7 +46,7 @@ namespace MouseTrackerOverlay.Tests
             Pen targetPen = target.lp.linePen;
             OverlayData source = Custom(new Point(7, 8), 65, 66);
 
-            Program.OverwriteOverlapData(target, source, mode, withFocus);
+            Program.OverwriteOverlayData(target, source, mode, withFocus);
 
             Assert.Equal(text, !target.AreDifferentTexts(source));
             Assert.Equal(text, target.tp.dtFont == source.tp.dtFont);
@@ -64,9 +64,9 @@ namespace MouseTrackerOverlay.Tests
         [Fact]
         public void SavedColourTextIsReadBack()
         {
-            Assert.Equal(Color.FromArgb(128, 1, 2, 3), Program.SuperBuffColorTranslator("Color [A=128, R=1, G=2, B=3]"));
+            Assert.Equal(Color.FromArgb(128, 1, 2, 3), Program.DeserializeColorFromArgb("Color [A=128, R=1, G=2, B=3]"));
             // Text without the pattern, such as a colour saved by name, gives opaque black
-            Assert.Equal(Color.FromArgb(255, 0, 0, 0), Program.SuperBuffColorTranslator("Color [Lime]"));
+            Assert.Equal(Color.FromArgb(255, 0, 0, 0), Program.DeserializeColorFromArgb("Color [Lime]"));
         }
     }
 }
