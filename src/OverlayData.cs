@@ -38,7 +38,7 @@ namespace MouseTrackerOverlay
             lp.focusPosition = new Point(0, 0);
 
             // HOTKEY
-            hkp.hotkeySet = new HashSet<int> { 162 };
+            hkp.hotkeySet = new HashSet<int> { (int)Keys.LControlKey };
         }
 
         /// <summary>
@@ -101,11 +101,8 @@ namespace MouseTrackerOverlay
 
         public bool AreDifferentHotkeys(OverlayData other)
         {
-            // Assess the values of the Set's
-            bool valuesAreDifferent = !this.hkp.hotkeySet.SetEquals(other.hkp.hotkeySet);
-                
-
-            return valuesAreDifferent;
+            // Assess the values of the Sets
+            return !this.hkp.hotkeySet.SetEquals(other.hkp.hotkeySet);
         }
 
         /// <summary>

@@ -16,11 +16,6 @@ namespace MouseTrackerOverlay
     /// </summary>
     static class Program
     {
-
-        /// <summary>
-        /// The main entry point for the application.
-        /// </summary>
-
         public static string userSaveFile = "UserCustomizations.json";
         /// <summary>
         /// Field separator for the save file. The eleven fields are split on it in the order listed
@@ -48,7 +43,7 @@ namespace MouseTrackerOverlay
                                                   true,
                                                   1,
                                                   Color.Transparent,
-                                                  new HashSet<int> { 162 },
+                                                  new HashSet<int> { (int)Keys.LControlKey },
                                                   new Point(0,0));
 
         /// <summary>
@@ -69,6 +64,9 @@ namespace MouseTrackerOverlay
         [DllImport("user32.dll", SetLastError = true)]
         static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
 
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
         [STAThread]
         static void Main()
         {
@@ -111,7 +109,7 @@ namespace MouseTrackerOverlay
                 Color dtBackgroundColor = DeserializeColorFromArgb(savedValues[4]);
                 // Only the exact text "True", as written by bool.ToString, turns text on. Anything
                 // else, including "true", means off.
-                bool showText = savedValues[5] == "True" ? true : false;
+                bool showText = savedValues[5] == "True";
                 int lineWidth = Int32.Parse(savedValues[6]);
                 Color lineColor = DeserializeColorFromArgb(savedValues[7]);
                 HashSet<int> hotkeySet = savedValues[8].Split(new[] { hotkeyDelimiter }, StringSplitOptions.None).Select(int.Parse).ToHashSet();
@@ -138,7 +136,7 @@ namespace MouseTrackerOverlay
                 OverwriteOverlayData(odCurrent, odDefault, 0, false);
             }
 
-            // Set colors based on osDefaults which is now osCurrent
+            // Set colors based on odCurrent, which now holds the save or the defaults
             sf.UIForegroundColorChange();
             sf.UIBackgroundColorChange();
 

@@ -522,14 +522,14 @@ namespace MouseTrackerOverlay
         {
             // Keeps lineWidth inside the box's range. The cast drops any fraction, and with no
             // decimal places set, whole values pass unchanged.
-            int temp = (int)LineWidthSelectorBox.Value;
+            int selectedWidth = (int)LineWidthSelectorBox.Value;
 
-            if (temp <= LineWidthSelectorBox.Minimum)
+            if (selectedWidth <= LineWidthSelectorBox.Minimum)
                 Program.odCurrent.lp.lineWidth = (int)LineWidthSelectorBox.Minimum;
-            else if (temp >= LineWidthSelectorBox.Maximum)
+            else if (selectedWidth >= LineWidthSelectorBox.Maximum)
                 Program.odCurrent.lp.lineWidth = (int)LineWidthSelectorBox.Maximum;
             else
-                Program.odCurrent.lp.lineWidth = (int)LineWidthSelectorBox.Value;
+                Program.odCurrent.lp.lineWidth = selectedWidth;
 
             // The pen is what draws the line, so its width must follow lineWidth.
             Program.odCurrent.lp.linePen.Width = Program.odCurrent.lp.lineWidth;
